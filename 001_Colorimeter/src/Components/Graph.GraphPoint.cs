@@ -41,7 +41,7 @@ internal class ColourimeterGraphPoint : IComparable
 	}
 	public decimal CY(ColorimeterReadingType rt)
 	{
-		if (rt == ColorimeterReadingType.Transmittance) { return CYTrans; }
+		if (rt == ColorimeterReadingType.TRANSMITTANCE) { return CYTrans; }
 		return CYAbs;
 	}
 	public bool Selected 
@@ -67,7 +67,7 @@ internal class ColourimeterGraphPoint : IComparable
 	/// </summary>
 	public void RecalculateY(ColorimeterReadingType rt, Bounds bounds, int yPixels)
 	{
-		if (rt == ColorimeterReadingType.Absorbance)
+		if (rt == ColorimeterReadingType.ABSORBANCE)
 		{
 			_y = yPixels - GetScaledValue(bounds.YMin, bounds.YMax, _cYAbs, yPixels);
 		}

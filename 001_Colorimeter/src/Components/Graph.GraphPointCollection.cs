@@ -80,12 +80,12 @@ internal class ColourimeterGraphPointCollection : List<ColourimeterGraphPoint>
 		}
 		Bounds aBounds = null;
 		bool boundsDone = false;
-		if (rt == ColorimeterReadingType.Transmittance && _tBounds != null)
+		if (rt == ColorimeterReadingType.TRANSMITTANCE && _tBounds != null)
 		{
 			boundsDone = true;
 			aBounds = _tBounds;
 		}
-		if (rt == ColorimeterReadingType.Absorbance && _aBounds != null)
+		if (rt == ColorimeterReadingType.ABSORBANCE && _aBounds != null)
 		{
 			boundsDone = true;
 			aBounds = _aBounds;
@@ -107,7 +107,7 @@ internal class ColourimeterGraphPointCollection : List<ColourimeterGraphPoint>
 						xVals.Add(this[i].CX, 0);
 					}
 					catch { }
-					if (rt == ColorimeterReadingType.Absorbance)
+					if (rt == ColorimeterReadingType.ABSORBANCE)
 					{
 						try
 						{
@@ -129,7 +129,7 @@ internal class ColourimeterGraphPointCollection : List<ColourimeterGraphPoint>
 				aBounds.YMax = yVals.Keys[yVals.Count - 1];
 				aBounds.YMin = yVals.Keys[0];
 			}
-			if (rt == ColorimeterReadingType.Transmittance)
+			if (rt == ColorimeterReadingType.TRANSMITTANCE)
 			{
 				_tBounds = aBounds;
 			}

@@ -157,7 +157,7 @@ namespace Colorimeter.Components {
             found = true;
             b = this._tBounds;
           }
-          if (rt == ColorimeterReadingType.ABSORBENCE && _aBounds != null)
+          if (rt == ColorimeterReadingType.ABSORBANCE && _aBounds != null)
           {
             found = true;
             b = this._aBounds;
@@ -181,7 +181,7 @@ namespace Colorimeter.Components {
                 {
 
                 }
-                if (rt == ColorimeterReadingType.ABSORBENCE)
+                if (rt == ColorimeterReadingType.ABSORBANCE)
                 {
                   try
                   {

@@ -107,17 +107,17 @@ namespace Colorimeter.CustomControls
 
 
 
-                        case ColorimeterReadingType.TRANSMISSION:
+                        case ColorimeterReadingType.TRANSMITTANCE:
                             labT.ForeColor = active;
                             break;
-                        case ColorimeterReadingType.ABSORBTION:
+                        case ColorimeterReadingType.ABSORBANCE:
                             labA.ForeColor = active;
                             break;
                     }
 
                     // Absorbance shows three decimals. Transmission drops leading zeros: 87.6
                     // shows as "87.6" and 0.5 as ".5".
-                    if (_reading.Type == ColorimeterReadingType.ABSORBTION)
+                    if (_reading.Type == ColorimeterReadingType.ABSORBANCE)
                         labReading.Text = _reading.Absorbtion.ToString("0.000");
                     else
                         labReading.Text = _reading.Transmission.ToString(("###.0"));

@@ -24,13 +24,13 @@ namespace Colorimeter.CustomControls
 
                 float value = (float)reading;
 
-                ColorimeterReadingType readingType = ColorimeterReadingType.TRANSMISSION;
+                ColorimeterReadingType readingType = ColorimeterReadingType.TRANSMITTANCE;
                 if (radAbsorbance.Checked)
                 {
-                    readingType = ColorimeterReadingType.ABSORBTION;
+                    readingType = ColorimeterReadingType.ABSORBANCE;
                     // For absorbance, the value passed on is the result of
                     // Conversion.Transmittance, not the typed number, while the type stays
-                    // ABSORBTION.
+                    // ABSORBANCE.
                     value = Colorimeter.Components.Conversion.Transmittance(value);
                 }
 

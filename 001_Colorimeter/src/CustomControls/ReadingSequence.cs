@@ -44,13 +44,13 @@ public partial class ReadingSequence : UserControl
 			{
 				if (ddReadingType.SelectedIndex == 0)
 				{
-					return ColorimeterReadingType.Transmittance;
+					return ColorimeterReadingType.TRANSMITTANCE;
 				}
-				return ColorimeterReadingType.Absorbance;
+				return ColorimeterReadingType.ABSORBANCE;
 			}
 			catch
 			{
-				return ColorimeterReadingType.Transmittance;
+				return ColorimeterReadingType.TRANSMITTANCE;
 			}
 		}
 	}
@@ -71,7 +71,7 @@ public partial class ReadingSequence : UserControl
 		dgResults.ColumnHeadersVisible = true;
 		DataGridViewCellStyle columnHeaderStyle = new DataGridViewCellStyle();
 		dgResults.ColumnHeadersDefaultCellStyle = columnHeaderStyle;
-		if (_results.XAxisType == ReadingType.Time)
+		if (_results.XAxisType == ReadingType.DATETIME)
 		{
 			dgResults.Columns[0].Name = Localization.GetString("Seconds");
 		}
@@ -98,7 +98,7 @@ public partial class ReadingSequence : UserControl
 	}
 	public void SetUpDataGridXValue()
 	{
-		if (_results.XAxisType == ReadingType.Time)
+		if (_results.XAxisType == ReadingType.DATETIME)
 		{
 			dgResults.Columns[0].Name = Localization.GetString("Seconds");
 			return;
@@ -225,10 +225,10 @@ public partial class ReadingSequence : UserControl
 		switch (ddReadingType.SelectedIndex)
 		{
 			case 0:
-				_resultsGraph.ChangeReadingType(ColorimeterReadingType.Transmittance);
+				_resultsGraph.ChangeReadingType(ColorimeterReadingType.TRANSMITTANCE);
 				break;
 			case 1:
-				_resultsGraph.ChangeReadingType(ColorimeterReadingType.Absorbance);
+				_resultsGraph.ChangeReadingType(ColorimeterReadingType.ABSORBANCE);
 				break;
 			default:
 				break;

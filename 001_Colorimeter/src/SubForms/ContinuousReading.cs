@@ -4,10 +4,8 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using Colorimeter.Components;
-using Colorimeter.Components.Settings;
 using Colorimeter.Connector;
 using Colorimeter.Components.Localization;
-using Colorimeter.Components.Export;
 using Colorimeter.Components.CSV;
 
 namespace Colorimeter.SubForms

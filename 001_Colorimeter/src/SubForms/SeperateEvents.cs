@@ -4,7 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using Colorimeter.CustomControls;
 using Colorimeter.Components;
-using Colorimeter.Helpers;
 using Colorimeter.Components.Localization;
 using Colorimeter.Connector;
 
