@@ -1,0 +1,82 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Colorimeter;
+using Colorimeter.Components;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Colorimeter.Tests
+{
+    /// <summary>
+    /// Reaches the program's forms the way a user does: starts the main window as Program.Main
+    /// does, calls the handlers its menus and buttons call, and answers the dialogs they open.
+    /// </summary>
+    static class Ui
+    {
+        const BindingFlags Members = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        public static T Get<T>(object o, string field)
+        {
+            return (T)o.GetType().GetField(field, Members).GetValue(o);
+        }
+
+        public static object Call(object o, string method, params object[] args)
+        {
+            try
+            {
+                return o.GetType().GetMethod(method, Members).Invoke(o, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+        }
+
+        /// <summary>A click on a menu item or button: the handler with no sender and empty arguments.</summary>
+        public static void Click(object o, string handler)
+        {
+            Call(o, handler, null, EventArgs.Empty);
+        }
+
+        /// <summary>Starts the program in English with the given command line.</summary>
+        public static MainForm Start(params string[] args)
+        {
+            RegistryManager.SetCulture("en-GB");
+            MainForm form = new MainForm(args);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>
+        /// Runs answer on the next form whose type is named typeName once it is open, from a timer
+        /// on this thread, so a modal dialog or message box opened afterwards can be answered.
+        /// </summary>
+        public static void WhenShown(string typeName, Action<Form> answer)
+        {
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.GetType().Name == typeName && f.Visible)
+                    {
+                        timer.Dispose();
+                        answer(f);
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        /// <summary>Answers the next message box with the given button.</summary>
+        public static void AnswerMessage(DialogResult result)
+        {
+            WhenShown("MessageBoxForm", f => f.DialogResult = result);
+        }
+    }
+}
