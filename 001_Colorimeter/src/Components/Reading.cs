@@ -18,12 +18,19 @@ namespace Colorimeter.Components {
     /// </summary>
     [Serializable()]
     public class Reading : IComparable {
+        private ReadingType _type = ReadingType.NUMERIC;
+        public ReadingType Type
+        {
+            get { return _type; }
+            set { _type = value; }
+        }
+
         private String _x = null;
         public String X
         {
             get { return _x; }
-            // The NUMERIC check uses the current value of _type, so during deserialization the
-            // order of the Type and X elements decides whether X is validated.
+            // The NUMERIC check uses the current value of _type; Type is declared before X, so the
+            // serializer writes and reads it first and a stored X is checked against its own type.
             set {
                 float f;
                 if (_type == ReadingType.NUMERIC && !float.TryParse(value, out f))
@@ -56,13 +63,6 @@ namespace Colorimeter.Components {
         {
             get { return _label; }
             set { _label = value; }
-        }
-
-        private ReadingType _type = ReadingType.NUMERIC;
-        public ReadingType Type
-        {
-            get { return _type; }
-            set { _type = value; }
         }
 
         private ColorimeterColour _colour = ColorimeterColour.BLUE;
