@@ -55,7 +55,7 @@ namespace System.IO.Ports
         /// </summary>
         public void Open()
         {
-            _stream = new FileStream(_portName, FileMode.Open, FileAccess.ReadWrite);
+            _stream = new FileStream(_portName, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
             Thread reader = new Thread(Receive);
             reader.IsBackground = true;
             reader.Start(_stream);
