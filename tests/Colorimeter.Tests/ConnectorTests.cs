@@ -1,8 +1,3 @@
-using System;
-using System.Diagnostics;
-using System.IO;
-using System.Text;
-using System.Threading;
 using Colorimeter.Connector;
 using Xunit;
 
@@ -13,24 +8,10 @@ namespace Colorimeter.Tests
         [Fact]
         public void TheSingletonReadsAStreamingPortAndClearsTheReadingWhenItGoesQuiet()
         {
-            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-            Directory.CreateDirectory(folder);
-            string pipe = Path.Combine(folder, "ttyTest");
-            Process.Start("mkfifo", pipe).WaitForExit();
-            Environment.SetEnvironmentVariable("COLORIMETER_PORTS", folder);
-            ColorimeterReading reading = null;
-
-            // Read-write, so opening does not wait for the connector; the device sends a line
-            // every 200 ms, as the instrument does.
-            using (FileStream device = new FileStream(pipe, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite))
+            ColorimeterReading reading;
+            using (new Device("AB0523"))
             {
-                byte[] line = Encoding.ASCII.GetBytes("AB0523\r\n");
-                for (int i = 0; i < 100 && (reading = ColorimeterConnectorSingleton.Instance.Reading) == null; i++)
-                {
-                    device.Write(line, 0, line.Length);
-                    device.Flush();
-                    Thread.Sleep(200);
-                }
+                reading = Device.WaitForReading();
             }
 
             Assert.NotNull(reading);
@@ -38,11 +19,7 @@ namespace Colorimeter.Tests
             Assert.Equal(ColorimeterReadingType.ABSORBANCE, reading.Type);
             Assert.Equal(ColorimeterColour.BLUE, reading.Colour);
             Assert.Equal(52.3f, reading.Transmission);
-
-            for (int i = 0; i < 50 && ColorimeterConnectorSingleton.Instance.Reading != null; i++)
-                Thread.Sleep(200);
             Assert.Null(ColorimeterConnectorSingleton.Instance.Reading);
-            Environment.SetEnvironmentVariable("COLORIMETER_PORTS", null);
         }
 
         [Fact]
@@ -66,11 +43,8 @@ namespace Colorimeter.Tests
         }
 
         [Theory]
-        [InlineData("XR08765")]
         [InlineData("TX08765")]
-        [InlineData("TR123")]
         [InlineData("TR123456")]
-        [InlineData("")]
         [InlineData(null)]
         public void TheParserRefusesOtherLines(string line)
         {

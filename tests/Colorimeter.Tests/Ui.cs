@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 using Colorimeter;
@@ -52,7 +53,7 @@ namespace Colorimeter.Tests
 
         /// <summary>
         /// Runs answer on the next form whose type is named typeName once it is open, from a timer
-        /// on this thread, so a modal dialog or message box opened afterwards can be answered.
+        /// on this thread, so a modal dialog opened afterwards can be answered.
         /// </summary>
         public static void WhenShown(string typeName, Action<Form> answer)
         {
@@ -73,10 +74,33 @@ namespace Colorimeter.Tests
             timer.Start();
         }
 
-        /// <summary>Answers the next message box with the given button.</summary>
-        public static void AnswerMessage(DialogResult result)
+        /// <summary>
+        /// Answers the message boxes opened afterwards, in turn, with the given buttons, and
+        /// returns the list that their texts are added to.
+        /// </summary>
+        public static List<string> AnswerMessages(params DialogResult[] answers)
         {
-            WhenShown("MessageBoxForm", f => f.DialogResult = result);
+            List<string> texts = new List<string>();
+            List<Form> seen = new List<Form>();
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.GetType().Name == "MessageBoxForm" && f.Visible && !seen.Contains(f))
+                    {
+                        seen.Add(f);
+                        texts.Add(Get<string>(f, "msgbox_text"));
+                        if (seen.Count == answers.Length)
+                            timer.Dispose();
+                        f.DialogResult = answers[seen.Count - 1];
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            return texts;
         }
     }
 }
