@@ -411,11 +411,8 @@ namespace Colorimeter
 
 		private void exitToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-			// Ask the user to confirm exit if necessary
-			if(ConfirmCloseProject(Localization.GetString("ErrorExitWithoutSaving")))
-			{
-				this.Close();
-			}
+			// Closing asks the user to confirm exit if necessary, in MainForm_FormClosing
+			this.Close();
 		}
 		
 		private void timedToolStripMenuItem_Click(object sender, System.EventArgs e)

@@ -1,6 +1,9 @@
+using System.Collections.Generic;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Colorimeter.Components;
+using Colorimeter.Connector;
 using Xunit;
 
 namespace Colorimeter.Tests
@@ -45,6 +48,36 @@ namespace Colorimeter.Tests
             Assert.True(form.PM.Saved);
             form.Dispose();
             RegistryManager.SetLastSavedFilename("");
+        }
+
+        [Fact]
+        public void ExitAsksOnceAboutAnUnsavedProjectAndClosingStopsTheConnector()
+        {
+            RegistryManager.SetLastSavedFilename("");
+            MainForm form = Ui.Start();
+            form.PM.Dirty = true;
+            ColorimeterConnector connector = ColorimeterConnectorSingleton.Instance;
+            try
+            {
+                List<string> asked = Ui.AnswerMessages(DialogResult.Cancel);
+                Ui.Click(form, "exitToolStripMenuItem_Click");
+                Assert.Single(asked);
+                Assert.False(form.IsDisposed);
+
+                asked = Ui.AnswerMessages(DialogResult.No, DialogResult.No);
+                Ui.Click(form, "exitToolStripMenuItem_Click");
+                Assert.Equal(new[] { "The project has not been saved. Do you want to save it before exiting?" }, asked);
+                Assert.True(form.IsDisposed);
+                Thread polling = Ui.Get<Thread>(connector, "ProcessThread");
+                Assert.True(polling.Join(5000));
+            }
+            finally
+            {
+                // The other tests need the connector polling again.
+                Thread polling = new Thread(connector.Process);
+                typeof(ColorimeterConnector).GetField("ProcessThread", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(connector, polling);
+                polling.Start();
+            }
         }
     }
 }

@@ -18,6 +18,19 @@ namespace Colorimeter.Tests
     {
         const BindingFlags Members = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
+        /// <summary>Answering timers, stopped when the next test starts the program.</summary>
+        static readonly List<Timer> Answering = new List<Timer>();
+
+        static Timer Answer(EventHandler tick)
+        {
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += tick;
+            Answering.Add(timer);
+            timer.Start();
+            return timer;
+        }
+
         public static T Get<T>(object o, string field)
         {
             return (T)o.GetType().GetField(field, Members).GetValue(o);
@@ -44,6 +57,8 @@ namespace Colorimeter.Tests
         /// <summary>Starts the program in English with the given command line.</summary>
         public static MainForm Start(params string[] args)
         {
+            Answering.ForEach(t => t.Dispose());
+            Answering.Clear();
             RegistryManager.SetCulture("en-GB");
             MainForm form = new MainForm(args);
             form.Show();
@@ -57,9 +72,8 @@ namespace Colorimeter.Tests
         /// </summary>
         public static void WhenShown(string typeName, Action<Form> answer)
         {
-            Timer timer = new Timer();
-            timer.Interval = 50;
-            timer.Tick += delegate
+            Timer timer = null;
+            timer = Answer(delegate
             {
                 foreach (Form f in Application.OpenForms)
                 {
@@ -70,8 +84,7 @@ namespace Colorimeter.Tests
                         return;
                     }
                 }
-            };
-            timer.Start();
+            });
         }
 
         /// <summary>
@@ -82,9 +95,8 @@ namespace Colorimeter.Tests
         {
             List<string> texts = new List<string>();
             List<Form> seen = new List<Form>();
-            Timer timer = new Timer();
-            timer.Interval = 50;
-            timer.Tick += delegate
+            Timer timer = null;
+            timer = Answer(delegate
             {
                 foreach (Form f in Application.OpenForms)
                 {
@@ -98,8 +110,7 @@ namespace Colorimeter.Tests
                         return;
                     }
                 }
-            };
-            timer.Start();
+            });
             return texts;
         }
     }
