@@ -20,6 +20,14 @@ namespace Colorimeter.Tests
                 Assert.Equal("fr-FR", RegistryManager.GetCulture().Name);
                 Assert.Equal("Rouge", new Reading("1", 50, "", ReadingType.NUMERIC, Colorimeter.Connector.ColorimeterColour.RED).ColourString);
 
+                // A restart reads the choice back from the registry.
+                MainForm restarted = new MainForm(new string[0]);
+                restarted.Show();
+                Application.DoEvents();
+                Assert.True(Ui.Get<ToolStripMenuItem>(restarted, "frenchToolStripMenuItem").Checked);
+                Assert.Equal("Fichier", Ui.Get<ToolStripMenuItem>(restarted, "fileToolStripMenuItem").Text);
+                restarted.Dispose();
+
                 Ui.Click(form, "welshToolStripMenuItem_Click");
                 Assert.Equal("Ffeil", Ui.Get<ToolStripMenuItem>(form, "fileToolStripMenuItem").Text);
             }
