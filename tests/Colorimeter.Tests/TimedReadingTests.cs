@@ -75,11 +75,7 @@ namespace Colorimeter.Tests
 
                 Ui.Click(wizard, "cmdStartReadings_Click");
                 Assert.Equal("Stop", start.Text);
-                for (int i = 0; i < 100 && start.Text != "Rerun"; i++)
-                {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(100);
-                }
+                Ui.PumpUntil(() => start.Text == "Rerun");
 
                 ReadingSequence readings = Ui.Get<ReadingSequence>(wizard, "rsMain");
                 Assert.Equal("Rerun", start.Text);

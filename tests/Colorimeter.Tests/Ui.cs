@@ -54,6 +54,16 @@ namespace Colorimeter.Tests
             Call(o, handler, null, EventArgs.Empty);
         }
 
+        /// <summary>Lets this thread's forms handle their events until done holds, or 10 s pass.</summary>
+        public static void PumpUntil(Func<bool> done)
+        {
+            for (int i = 0; i < 100 && !done(); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(100);
+            }
+        }
+
         /// <summary>Starts the program in English with the given command line.</summary>
         public static MainForm Start(params string[] args)
         {

@@ -92,11 +92,9 @@ namespace Colorimeter.Tests
             using (new Device("TG02500"))
             {
                 Assert.NotNull(Device.WaitForReading());
-                for (int i = 0; i < 5; i++)
-                {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(100);
-                }
+                // The wizard offers automatic entry once the live panel shows the reading.
+                ColourimeterPanel panel = Ui.Get<ColourimeterPanel>(form, "cpMain");
+                Ui.PumpUntil(() => panel.GetColourimeterReading().On);
                 Form wizard = OpenWizard(form);
                 Assert.True(Ui.Get<RadioButton>(wizard, "radAutomatic").Checked);
                 Ui.Click(wizard, "cmdNext_Click");
