@@ -75,12 +75,14 @@ namespace System.IO.Ports
                         Monitor.PulseAll(_buffer);
                     }
                     SerialDataReceivedEventHandler handler = DataReceived;
-                    if (handler != null)
+                    if (handler != null && stream == _stream)
                         handler(this, new SerialDataReceivedEventArgs());
                 }
             }
             catch (IOException) { }
-            catch (ObjectDisposedException) { }
+            // Closing the port disposes the stream under a read that is still waiting; whatever
+            // that read throws once data comes, the thread of a closed port just ends.
+            catch (Exception) when (stream != _stream) { }
         }
 
         /// <summary>

@@ -6,12 +6,16 @@ namespace Colorimeter.Tests
     public class ConnectorTests
     {
         [Fact]
-        public void TheSingletonReadsAStreamingPortAndClearsTheReadingWhenItGoesQuiet()
+        public void TheSingletonReadsAStreamingPortClearsTheReadingWhenItGoesQuietAndReadsItAgainWhenItStreamsAgain()
         {
-            ColorimeterReading reading;
-            using (new Device("AB0523"))
+            ColorimeterReading reading, again;
+            using (Device device = new Device("AB0523"))
             {
                 reading = Device.WaitForReading();
+                device.Line = null;
+                Assert.True(Device.WaitForNoReading());
+                device.Line = "TG09000";
+                again = Device.WaitForReading();
             }
 
             Assert.NotNull(reading);
@@ -19,6 +23,10 @@ namespace Colorimeter.Tests
             Assert.Equal(ColorimeterReadingType.ABSORBANCE, reading.Type);
             Assert.Equal(ColorimeterColour.BLUE, reading.Colour);
             Assert.Equal(52.3f, reading.Transmission);
+            Assert.NotNull(again);
+            Assert.Equal(ColorimeterReadingType.TRANSMITTANCE, again.Type);
+            Assert.Equal(ColorimeterColour.GREEN, again.Colour);
+            Assert.Equal(90f, again.Transmission);
             Assert.Null(ColorimeterConnectorSingleton.Instance.Reading);
         }
 

@@ -9,7 +9,8 @@ namespace Colorimeter.Tests
 {
     /// <summary>
     /// The instrument as stubs/colorimeter-device.sh plays it: a named pipe in the folder that
-    /// COLORIMETER_PORTS names, with Line written to it every 200 ms.
+    /// COLORIMETER_PORTS names, with Line written to it every 200 ms; while Line is null the device
+    /// pauses with its pipe open.
     /// </summary>
     sealed class Device : IDisposable
     {
@@ -32,9 +33,13 @@ namespace Colorimeter.Tests
             {
                 while (!_stop)
                 {
-                    byte[] bytes = Encoding.ASCII.GetBytes(Line + "\r\n");
-                    _pipe.Write(bytes, 0, bytes.Length);
-                    _pipe.Flush();
+                    string line = Line;
+                    if (line != null)
+                    {
+                        byte[] bytes = Encoding.ASCII.GetBytes(line + "\r\n");
+                        _pipe.Write(bytes, 0, bytes.Length);
+                        _pipe.Flush();
+                    }
                     Thread.Sleep(200);
                 }
             });
@@ -50,15 +55,22 @@ namespace Colorimeter.Tests
             return reading;
         }
 
-        /// <summary>Goes quiet, then waits up to 10 s for the connector to clear its reading.</summary>
+        /// <summary>Waits up to 10 s for the connector singleton to clear its reading; true once it has.</summary>
+        public static bool WaitForNoReading()
+        {
+            for (int i = 0; i < 50 && ColorimeterConnectorSingleton.Instance.Reading != null; i++)
+                Thread.Sleep(200);
+            return ColorimeterConnectorSingleton.Instance.Reading == null;
+        }
+
+        /// <summary>Goes quiet, then waits for the connector to clear its reading.</summary>
         public void Dispose()
         {
             _stop = true;
             _writer.Join();
             _pipe.Close();
             Environment.SetEnvironmentVariable("COLORIMETER_PORTS", null);
-            for (int i = 0; i < 50 && ColorimeterConnectorSingleton.Instance.Reading != null; i++)
-                Thread.Sleep(200);
+            WaitForNoReading();
         }
     }
 }
