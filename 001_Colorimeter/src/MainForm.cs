@@ -142,8 +142,8 @@ namespace Colorimeter
 						// caller aborts the close, load or import instead of losing the changes.
 						if(this.dialogSaveFile.ShowDialog() == DialogResult.OK)
 						{
-							_pm.SaveProject(dialogSaveFile.FileName);
-							return true;
+							// A save that fails also returns false, so nothing is lost.
+							return _pm.SaveProject(dialogSaveFile.FileName);
 						}
 						else
 						{
@@ -365,12 +365,21 @@ namespace Colorimeter
 			if(_initialFile != String.Empty)
 			{
 				_pm = ProjectManager.LoadProject(_initialFile, tvProjects);
+				if(_pm != null)
+				{
+					ChangeTitle(_initialFile);
+				}
 			}
 			else if(RegistryManager.GetLastSavedFilename() != "" && System.IO.File.Exists(RegistryManager.GetLastSavedFilename()))
 			{
 				_pm = ProjectManager.LoadProject(RegistryManager.GetLastSavedFilename(), tvProjects);
+				if(_pm != null)
+				{
+					ChangeTitle(RegistryManager.GetLastSavedFilename());
+				}
 			}
-			else
+			// A file that cannot be read leaves a new project in its place
+			if(_pm == null)
 			{
 				_pm = new ProjectManager(tvProjects);
 			}
@@ -499,8 +508,10 @@ namespace Colorimeter
 				if(this.dialogSaveFile.ShowDialog() == DialogResult.OK)
 				{
 					// if they click ok, save it to the file specified
-					_pm.SaveProject(dialogSaveFile.FileName);
-					ChangeTitle(dialogSaveFile.FileName);
+					if(_pm.SaveProject(dialogSaveFile.FileName))
+					{
+						ChangeTitle(dialogSaveFile.FileName);
+					}
 				}
 			}
 		}
@@ -512,8 +523,10 @@ namespace Colorimeter
 			this.dialogSaveFile.FileName = "";
 			if(this.dialogSaveFile.ShowDialog() == DialogResult.OK)
 			{
-				_pm.SaveProject(dialogSaveFile.FileName);
-				ChangeTitle(dialogSaveFile.FileName);
+				if(_pm.SaveProject(dialogSaveFile.FileName))
+				{
+					ChangeTitle(dialogSaveFile.FileName);
+				}
 			}
 		}
 
@@ -535,6 +548,7 @@ namespace Colorimeter
 					// in the dialog.
 					ChangeTitle(Localization.GetString("NewProject").ToLower());
 				}
+				renameDialog.Dispose();
 			}
 		}
 
@@ -570,6 +584,7 @@ namespace Colorimeter
 				_pm.RenameProject(renameDialog.NewName);
 				SaveProject();
 			}
+			renameDialog.Dispose();
 		}
 
 		private void newContinuousReadingToolStripMenuItem_Click(object sender, System.EventArgs e)

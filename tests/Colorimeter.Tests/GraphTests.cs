@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Drawing;
+using System.Threading.Tasks;
 using Colorimeter.Components;
 using Colorimeter.Connector;
 using Xunit;
@@ -35,6 +36,10 @@ namespace Colorimeter.Tests
             b = Ui.Get<Bounds>(g, "_bounds");
             Assert.Equal(0.398m * 1.1m, b.YMax);
             Assert.Equal(0, b.YMin);
+
+            // All below zero: the highest point, at -2, stays inside the bounds.
+            b = Ui.Get<Bounds>(GraphOf(-6, 40, -2, 80), "_bounds");
+            Assert.Equal(new decimal[] { -6.6m, -1.8m }, new[] { b.XMin, b.XMax });
         }
 
         [Fact]
@@ -74,6 +79,12 @@ namespace Colorimeter.Tests
             BestFitLine negative = new BestFitLine(new List<ColourimeterGraphPoint> { Point(1, 1), Point(2, 3) }, ColorimeterReadingType.ABSORBANCE);
             Assert.Equal("y = 2x - 1", negative.Formula);
             Assert.Equal(0.00123m, BestFitLine.RoundToSignificant(0.001234m, 3));
+
+            // Decimal division leaves an intercept of -1E-28 here.
+            BestFitLine tiny = new BestFitLine(new List<ColourimeterGraphPoint> { Point(3, 5), Point(6, 10) }, ColorimeterReadingType.TRANSMITTANCE);
+            string formula = null;
+            Assert.True(Task.Run(() => formula = tiny.Formula).Wait(5000));
+            Assert.Equal("y = 1.667x - 0.0000000000000000000000000001", formula);
             Assert.ThrowsAny<System.Exception>(() => new BestFitLine(new List<ColourimeterGraphPoint> { Point(1, 1) }, ColorimeterReadingType.ABSORBANCE));
         }
 

@@ -44,7 +44,10 @@ namespace Colorimeter.Tests
         public void SaveThenLoadKeepsEverySequence()
         {
             string path = Path.GetTempFileName();
-            ProjectWithEverySequenceKind().SaveProject(path);
+            ProjectManager pm = ProjectWithEverySequenceKind();
+            Assert.False(pm.SaveProject(Path.Combine(path, "no folder", "project.mpr")));
+            Assert.False(pm.Saved);
+            Assert.True(pm.SaveProject(path));
 
             ProjectManager loaded = ProjectManager.LoadProject(path, new TreeView());
 
@@ -67,16 +70,17 @@ namespace Colorimeter.Tests
         }
 
         [Fact]
-        public void AnUnreadableFileLoadsAsADefaultProjectAndImportsAsNothing()
+        public void AnUnreadableFileLoadsAndImportsAsNothingAndAMissingOneAsADefaultProject()
         {
             string path = Path.GetTempFileName();
             File.WriteAllText(path, "not a project");
 
-            ProjectManager loaded = ProjectManager.LoadProject(path, new TreeView());
-
-            Assert.Equal(1, loaded.ExperimentsCount);
-            Assert.Equal(0, loaded.SequencesCount);
+            Assert.Null(ProjectManager.LoadProject(path, new TreeView()));
             Assert.Null(ProjectManager.ImportXMLFile(path, new TreeView()));
+
+            ProjectManager missing = ProjectManager.LoadProject(path + ".missing", new TreeView());
+            Assert.Equal(1, missing.ExperimentsCount);
+            Assert.Equal(0, missing.SequencesCount);
         }
     }
 }

@@ -44,6 +44,7 @@ namespace Colorimeter.Tests
         [Fact]
         public void ATextAxisSequenceShowsNoGraph()
         {
+            RegistryManager.SetLastSavedFilename("");
             MainForm form = Ui.Start();
             Sequence s = new Sequence("Tubes", "", SequenceType.NONTIMED, ReadingType.LABEL, "tube");
             s.Readings.Add(new Reading("tube A", 50, "a", ReadingType.LABEL, ColorimeterColour.RED));

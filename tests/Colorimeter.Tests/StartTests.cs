@@ -48,6 +48,12 @@ namespace Colorimeter.Tests
             Assert.True(form.PM.Saved);
             form.Dispose();
             RegistryManager.SetLastSavedFilename("");
+
+            File.WriteAllText(named, "not a project");
+            form = Ui.Start(named);
+            Assert.Equal("Colourimeter Project", form.PM.P.Name);
+            Assert.False(form.PM.Saved);
+            form.Dispose();
         }
 
         [Fact]

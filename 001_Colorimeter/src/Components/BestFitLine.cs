@@ -27,9 +27,10 @@ namespace Colorimeter.Components
 
 			// calculate how many leading zero digits there are right from the decimal point
 			int addsig = 0;
-			for (int i = 10; Math.Abs(num) * (decimal)i < 1; i *= 10) addsig++;
+			for (decimal i = 10; Math.Abs(num) * i < 1; i *= 10) addsig++;
 
-			return Decimal.Round(num, significant + addsig);
+			// Decimal.Round takes at most 28 places, the most a decimal holds.
+			return Decimal.Round(num, Math.Min(significant + addsig, 28));
 		}
 		private decimal Sum(decimal[] values)
 		{

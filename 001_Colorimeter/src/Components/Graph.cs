@@ -335,6 +335,7 @@ namespace Colorimeter.Components
             }
 
             g.DrawImage(draw, 0, 0);
+            f.Dispose();
             gDraw.Dispose();
             draw.Dispose();
         }
@@ -480,20 +481,20 @@ namespace Colorimeter.Components
         {
             decimal max = _points.GetBounds(_readingType).XMax;
             if (!_constraints.XUpperBounded || max > _constraints.XMax)
-                return max + max * percentage / 100;
+                return max + Math.Abs(max) * percentage / 100;
             else
                 return _constraints.XMax;
         }
 
         /// <summary>
-        /// Adding min * percentage moves a positive minimum upward, e.g. 20 with 10 gives 22, and a
-        /// negative one further down.
+        /// The minimum is moved down by the percentage of its size, e.g. 20 with 10 gives 18 and
+        /// -20 gives -22.
         /// </summary>
         private decimal GetXMin(int percentage)
         {
             decimal min = _points.GetBounds(_readingType).XMin;
             if (!_constraints.XLowerBounded || min < _constraints.XMin)
-                return min + min * percentage / 100;
+                return min - Math.Abs(min) * percentage / 100;
             else
                 return _constraints.XMin;
         }
@@ -502,7 +503,7 @@ namespace Colorimeter.Components
         {
             decimal max = _points.GetBounds(_readingType).YMax;
             if (!_constraints.YUpperBounded || max > _constraints.YMax)
-                return max + max * percentage / 100;
+                return max + Math.Abs(max) * percentage / 100;
             else
                 return _constraints.YMax;
         }
@@ -511,7 +512,7 @@ namespace Colorimeter.Components
         {
             decimal min = _points.GetBounds(_readingType).YMin;
             if (!_constraints.YLowerBounded || min < _constraints.YMin)
-                return min + min * percentage / 100;
+                return min - Math.Abs(min) * percentage / 100;
             else
                 return _constraints.YMin;
         }

@@ -52,19 +52,23 @@ namespace Colorimeter.Components
         }
         #endregion
 
-        public void Save(string path)
+        public bool Save(string path)
         {
             FileStream fs = null;
             try
             {
-                // Any failure while creating or writing the file is swallowed, so a failed save
-                // gives the caller no sign; the file may be left partly written.
+                // A failure while creating or writing the file returns false; the file may be
+                // left partly written.
                 fs = File.Create(path);
                 XmlSerializer xs = new XmlSerializer(this.GetType());
                 xs.Serialize(fs, this);
                 fs.Close();
+                return true;
             }
-            catch { }
+            catch
+            {
+                return false;
+            }
             finally
             {
                 if (fs != null)

@@ -124,8 +124,8 @@ namespace Colorimeter.Components {
         }
 
         /// <summary>
-        /// Fallback used when loading fails: the path is kept, but the content is a fresh default
-        /// project, so a later SaveProject writes over that file.
+        /// Used when the file to load is missing: the path is kept, and the content is a fresh
+        /// default project, so a later SaveProject creates that file.
         /// </summary>
         public ProjectManager(String path, TreeView tvProjects) {
             _experiments = new Dictionary<Guid, Experiment>();
@@ -350,8 +350,8 @@ namespace Colorimeter.Components {
         }
 
         /// <summary>
-        /// Reads the whole file, inflates it and deserializes a Project. On any failure it still
-        /// returns a manager with a default project bound to the same path, never null.
+        /// Reads the whole file, inflates it and deserializes a Project. A missing file gives a
+        /// manager with a default project bound to that path; a file that cannot be read gives null.
         /// </summary>
         public static ProjectManager LoadProject(String path, TreeView tvProjects) {
             FileStream fs = null;
@@ -383,8 +383,11 @@ namespace Colorimeter.Components {
 
                 return new ProjectManager(data, path, tvProjects);
             }
-            catch {
+            catch (FileNotFoundException) {
                 return new ProjectManager(path, tvProjects);
+            }
+            catch {
+                return null;
             }
             finally {
                 if (fs != null)
@@ -453,12 +456,15 @@ namespace Colorimeter.Components {
         }
 
         /// <summary>
-        /// The return value of the save is dropped, so callers of this overload never learn whether
-        /// the write worked.
+        /// Saves to a new path; when the write fails, the old path is kept and false is returned.
         /// </summary>
-        public void SaveProject(String path) {
+        public bool SaveProject(String path) {
+            String oldPath = _filePath;
             _filePath = path;
-            SaveProject();
+            if (SaveProject())
+                return true;
+            _filePath = oldPath;
+            return false;
         }
 
         /// <summary>
@@ -491,7 +497,8 @@ namespace Colorimeter.Components {
         }
 
         /// <summary>
-        /// Returns null on any failure, unlike LoadProject, which falls back to a default project.
+        /// Returns null on any failure, unlike LoadProject, which gives a default project for a
+        /// missing file.
         /// </summary>
         public static ProjectManager ImportXMLFile(String path, TreeView tvProjects) {
             FileStream fs = null;

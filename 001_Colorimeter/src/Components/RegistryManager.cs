@@ -15,7 +15,10 @@ namespace Colorimeter.Components
   {
 	try
 	{
-		return Registry.CurrentUser.OpenSubKey("Software\\Jalnerel Ltd\\Jalnerel Colourimeter").GetValue("LastProject").ToString();
+		using (RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Jalnerel Ltd\\Jalnerel Colourimeter"))
+		{
+			return rk.GetValue("LastProject").ToString();
+		}
 	}
 	catch
 	{
@@ -41,7 +44,7 @@ namespace Colorimeter.Components
 			rk = Registry.CurrentUser.CreateSubKey("Software\\Jalnerel Ltd\\Jalnerel Colourimeter");
 			rk.SetValue("LastProject", path);
 		}
-		
+		rk.Close();
 	}
 	catch
 	{
@@ -56,7 +59,10 @@ namespace Colorimeter.Components
   {
     try
     {
-      return new CultureInfo(Registry.CurrentUser.OpenSubKey("Software\\Jalnerel Ltd\\Jalnerel Colourimeter").GetValue("Culture").ToString());
+      using (RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Jalnerel Ltd\\Jalnerel Colourimeter"))
+      {
+        return new CultureInfo(rk.GetValue("Culture").ToString());
+      }
     }
     catch (Exception)
     {
@@ -78,7 +84,7 @@ namespace Colorimeter.Components
 			rk = Registry.CurrentUser.CreateSubKey("Software\\Jalnerel Ltd\\Jalnerel Colourimeter");
 			rk.SetValue("Culture", culture);
 		}
-		
+		rk.Close();
 	}
 	catch
 	{

@@ -204,9 +204,12 @@ namespace Colorimeter.Components {
                   }
                 }
               }
-              // If no x values were numeric, x is empty and indexing it throws.
-              b.XMax = Convert.ToDecimal(x.Keys[x.Keys.Count - 1]);
-              b.XMin = Convert.ToDecimal(x.Keys[0]);
+              // If no x values were numeric, x is empty and the x bounds stay zero.
+              if (x.Count > 0)
+              {
+                b.XMax = Convert.ToDecimal(x.Keys[x.Keys.Count - 1]);
+                b.XMin = Convert.ToDecimal(x.Keys[0]);
+              }
               b.YMax = Convert.ToDecimal(y.Keys[y.Keys.Count - 1]);
               b.YMin = Convert.ToDecimal(y.Keys[0]);
             }

@@ -375,6 +375,7 @@ namespace Colorimeter.SubForms
             radComma.Enabled = true;
             radTab.Enabled = true;
             cmdCancel.Enabled = true;
+            cmdPrev.Enabled = true;
             
             return;
         }
@@ -395,6 +396,7 @@ namespace Colorimeter.SubForms
             {
                 MessageBox.Show("There was an error saving the sequence." +
                     "\nPlease contact Jalnerel Ltd with the following error code: C0001");
+                return;
             }
 
             // The form closes only when the save succeeds; on failure it stays open with the
@@ -433,10 +435,11 @@ namespace Colorimeter.SubForms
             
             if (dialogExportFile.ShowDialog() == DialogResult.OK)
             {
-                System.IO.StreamWriter outputFile =
-                    new System.IO.StreamWriter(dialogExportFile.FileName);
-                outputFile.WriteLine(csvGenerator.GenerateCSV(rsMain.GetResults(), sep));
-                outputFile.Close();
+                using (System.IO.StreamWriter outputFile =
+                    new System.IO.StreamWriter(dialogExportFile.FileName))
+                {
+                    outputFile.WriteLine(csvGenerator.GenerateCSV(rsMain.GetResults(), sep));
+                }
 
                 MessageBox.Show(Components.Localization.Localization.GetString("DataSuccessfullyExported"));
             }

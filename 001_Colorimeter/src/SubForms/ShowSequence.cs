@@ -113,11 +113,12 @@ namespace Colorimeter.SubForms
 			dialogExportFile.FileName = "";
 			if (dialogExportFile.ShowDialog() == DialogResult.OK)
 			{
-				StreamWriter writer = new StreamWriter(dialogExportFile.FileName);
-				// The separator chosen above goes to the generator, so the file extension and the
-				// delimiter always match.
-				writer.WriteLine(csvGenerator.GenerateCSV(rsMain.GetResults(), separator));
-				writer.Close();
+				using (StreamWriter writer = new StreamWriter(dialogExportFile.FileName))
+				{
+					// The separator chosen above goes to the generator, so the file extension and the
+					// delimiter always match.
+					writer.WriteLine(csvGenerator.GenerateCSV(rsMain.GetResults(), separator));
+				}
 				MessageBox.Show(Localization.GetString("DataSuccessfullyExported"));
 			}
 		}
