@@ -47,7 +47,10 @@ namespace Colorimeter.Connector
                         {
                             oPort.DataReceived += new SerialDataReceivedEventHandler(oPort_DataReceived);
 
-                            _myPorts.Add(port, new ColorimeterPort(oPort));
+                            lock (_myPorts)
+                            {
+                                _myPorts.Add(port, new ColorimeterPort(oPort));
+                            }
                         }
                         else { oPort.Close(); }
                     }
@@ -83,9 +86,12 @@ namespace Colorimeter.Connector
 
                     // Keys are removed in a separate pass because removing them from the
                     // dictionary while enumerating Keys would throw.
-                    foreach (string port in removeableKeys)
+                    lock (_myPorts)
                     {
-                        _myPorts.Remove(port);
+                        foreach (string port in removeableKeys)
+                        {
+                            _myPorts.Remove(port);
+                        }
                     }
 
                     Thread.Sleep(500);
@@ -114,8 +120,16 @@ namespace Colorimeter.Connector
                 if ((value == "cal") || r.IsMatch(value))
                 {
                     // This handler runs on a serial-port thread while Process adds and removes
-                    // entries, so the dictionary is used from two threads with no lock.
-                    _myPorts[(sender as SerialPort).PortName].LastReceivedData = DateTime.Now;
+                    // entries, so the dictionary is only used under its lock, and a port that is
+                    // not yet added or already removed is skipped.
+                    ColorimeterPort port;
+                    lock (_myPorts)
+                    {
+                        if (_myPorts.TryGetValue((sender as SerialPort).PortName, out port))
+                        {
+                            port.LastReceivedData = DateTime.Now;
+                        }
+                    }
                     Reading = new ColorimeterReading(value);
                 }
             }
@@ -124,6 +138,13 @@ namespace Colorimeter.Connector
         public void Dispose()
         {
             ProcessThread.Abort();
+            lock (_myPorts)
+            {
+                foreach (ColorimeterPort port in _myPorts.Values)
+                {
+                    port.Port.Close();
+                }
+            }
         }
     }
 
