@@ -120,7 +120,7 @@ namespace Colorimeter.CustomControls
                     if (_reading.Type == ColorimeterReadingType.ABSORBANCE)
                         labReading.Text = _reading.Absorbtion.ToString("0.000");
                     else
-                        labReading.Text = _reading.Transmission.ToString(("###.0"));
+                        labReading.Text = _reading.Transmission.ToString("###.0");
 
 
                 }

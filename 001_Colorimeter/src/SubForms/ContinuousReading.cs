@@ -41,7 +41,7 @@ namespace Colorimeter.SubForms
         {
             // Integer division, so a partial last interval is not counted: 100 s every 30 s gives
             // 3. Callers must rule out a zero interval before reading this.
-            get { return (int)(TotalSeconds / CaptureEvery); }
+            get { return TotalSeconds / CaptureEvery; }
         }
 
         private int CaptureEvery
@@ -62,32 +62,26 @@ namespace Colorimeter.SubForms
 
         private string GetTimeString()
         {
-            string time;
             string hours = nudHours.Value.ToString("000");
             string mins = nudMins.Value.ToString("00");
             string sec = nudSeconds.Value.ToString("00");
 
-            time = hours + ":" + mins + ":" + sec;
-
-            return time;
+            return hours + ":" + mins + ":" + sec;
         }
 
         private string GetTimeString(int seconds)
         {
-            string time;
             // Splits seconds into h:m:s with hours padded to three digits, e.g. 3725 becomes
             // "001:02:05".
-            int mins = (int)(seconds / 60);
-            int hours = (int)mins / 60;
+            int mins = seconds / 60;
+            int hours = mins / 60;
             mins = mins % 60;
             seconds = (seconds % 60) % 60;
             string hoursText = hours.ToString("000");
             string minsText = mins.ToString("00");
             string secText = seconds.ToString("00");
 
-            time = hoursText + ":" + minsText + ":" + secText;
-
-            return time;
+            return hoursText + ":" + minsText + ":" + secText;
         }
 
         /// <summary>
@@ -324,7 +318,7 @@ namespace Colorimeter.SubForms
         {
             int seconds = (e.Argument as int[])[0];
             int interval = (e.Argument as int[])[1];
-            int supersesion = 0;
+            int elapsedSeconds = 0;
 
             // The loop runs seconds + 1 ticks, 0 through seconds inclusive, so the bar reaches
             // 100% and a reading can fall on the final second. Dividing by seconds is only reached
@@ -342,22 +336,22 @@ namespace Colorimeter.SubForms
                 // Ticks that are multiples of the interval are flagged for a reading: 10 s every 3
                 // s flags 0, 3, 6 and 9. Every tick still reports progress so the countdown label
                 // updates each second.
-                if (supersesion % interval == 0)
+                if (elapsedSeconds % interval == 0)
                 {
                     bwTakeReadings.ReportProgress(
-                        (supersesion*100)/seconds, 
-                        new ResultFromWork(supersesion, 
+                        (elapsedSeconds*100)/seconds, 
+                        new ResultFromWork(elapsedSeconds, 
                         "Wibble", true));
                 }
                 else
                 {
                     bwTakeReadings.ReportProgress(
-                        (supersesion * 100) / seconds,
-                        new ResultFromWork(supersesion,
+                        (elapsedSeconds * 100) / seconds,
+                        new ResultFromWork(elapsedSeconds,
                         "Wibble", false));
                 }
 
-                supersesion++;
+                elapsedSeconds++;
 
                 // Each tick is one second of wall time, plus however long the report takes, so the
                 // run can last slightly longer than the total.

@@ -173,7 +173,7 @@ namespace Colorimeter.SubForms
 				else
 				{
 					rsMain.SetReadingType(Components.ReadingType.LABEL);
-					rsMain.SetXAxisName((string)this.txtXAxisName.Text);
+					rsMain.SetXAxisName(this.txtXAxisName.Text);
 				}
 				rsMain.SetUpDataGridXValue();
 			}
