@@ -376,13 +376,13 @@ namespace Colorimeter.Components
                 // msub holds the second derivatives; the first and last entries stay zero, which
                 // is the natural-spline end condition.
                 float[] msub = new float[numPoints];
-                float[] dy = new float[numPoints];
+                float[] dx = new float[numPoints];
 
                 for (int i = 1; i <= numPoints - 1; ++i)
                 {
-                    // dy holds the x gap between neighbours despite its name; two points with
-                    // equal X give a zero gap and divide by zero below.
-                    dy[i] = (_points[i].X - _points[i - 1].X);
+                    // dx holds the x gap between neighbours; two points with equal X give a
+                    // zero gap and divide by zero below.
+                    dx[i] = (_points[i].X - _points[i - 1].X);
                 }
 
                 // Determine right hand side (the 'd' vector):
@@ -394,12 +394,12 @@ namespace Colorimeter.Components
                     float[] cg = new float[numPoints - 1];
                     for (int i = 1; i <= numPoints - 2; ++i)
                     {
-                        bg[i] = (dy[i] + dy[i + 1]) / 3;
-                        cg[i] = (dy[i + 1]) / 6;
-                        ag[i] = (dy[i]) / 6;
+                        bg[i] = (dx[i] + dx[i + 1]) / 3;
+                        cg[i] = (dx[i + 1]) / 6;
+                        ag[i] = (dx[i]) / 6;
                         // Right-hand side: the difference of the slopes on either side of point i.
-                        msub[i] = (_points[i + 1].Y - _points[i].Y) / dy[i + 1] -
-                              (_points[i].Y - _points[i - 1].Y) / dy[i];
+                        msub[i] = (_points[i + 1].Y - _points[i].Y) / dx[i + 1] -
+                              (_points[i].Y - _points[i - 1].Y) / dx[i];
                     }
 
                     // Solve the tridiagonal system.
@@ -425,17 +425,17 @@ namespace Colorimeter.Components
                 {
                     for (int j = 1; j <= numSegments; ++j)
                     {
-                        xm = dy[i] * j / numSegments;
-                        ym = dy[i] - xm;
+                        xm = dx[i] * j / numSegments;
+                        ym = dx[i] - xm;
                         // Interpolated y at distance xm from the left point, built from both end
                         // values and both second derivatives.
                         y1 = (
                                   (
                                       (
-                                          (-msub[i - 1] / 6 * (ym + dy[i]) * xm + _points[i - 1].Y) * ym
+                                          (-msub[i - 1] / 6 * (ym + dx[i]) * xm + _points[i - 1].Y) * ym
                                       )
-                                      + (-msub[i] / 6 * (xm + dy[i]) * ym + _points[i].Y) * xm)
-                                      / dy[i]
+                                      + (-msub[i] / 6 * (xm + dx[i]) * ym + _points[i].Y) * xm)
+                                      / dx[i]
                                   );
                         x1 = _points[i - 1].X + xm;
 
