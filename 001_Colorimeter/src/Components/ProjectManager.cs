@@ -295,22 +295,19 @@ namespace Colorimeter.Components {
 
         public void RenameProject(String newName) {
             _p.Name = newName;
-            TreeNode prNode = _prNode;
-            prNode.Text = newName;
+            _prNode.Text = newName;
         }
 
         public void RenameSequence(Guid sId, String newName, String newDescription) {
             _sequences[sId].Name = newName;
             _sequences[sId].Description = newDescription;
-            TreeNode seNode = _seNodes[sId];
-            seNode.Text = newName;
+            _seNodes[sId].Text = newName;
         }
 
         public void RenameExperiment(Guid exId, String newName, String newDescription) {
             _experiments[exId].Name = newName;
             _experiments[exId].Description = newDescription;
-            TreeNode exNode = _exNodes[exId];
-            exNode.Text = newName;
+            _exNodes[exId].Text = newName;
         }
 
         /// <summary>
